@@ -49,12 +49,13 @@ namespace PolledDevices {
       Point screenPos = Control.MousePosition;
       Point clientPos = _owner.PointToClient( screenPos );
       MouseButtons buttons = Control.MouseButtons;
-      MousePolledEvent?.Invoke( this, new PolledMouseEventArgs( clientPos, screenPos, -1 ) );
+      PolledMouseEventArgs e = new PolledMouseEventArgs( clientPos, screenPos, -1 );
+      MousePolledEvent?.Invoke( this, e );
       if ( !_moved || clientPos != _clientPos || screenPos != _screenPos ) {
         _moved = true;
         _clientPos = clientPos;
         _screenPos = screenPos;
-        MouseMoveEvent?.Invoke( this, new PolledMouseEventArgs( clientPos, screenPos, -1 ) );
+        MouseMoveEvent?.Invoke( this, e );
       }
       for ( int i = 0; i < Buttons.Length; i++ ) {
         bool down = ( buttons & Buttons[ i ] ) != 0;

@@ -6,7 +6,6 @@
 // Microsoft.DirectX.DirectInput assembly takes this one's place.
 using System;
 using System.Collections;
-using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -27,10 +26,10 @@ namespace Microsoft.DirectX.DirectInput {
   }
 
   public class DeviceList : IEnumerable {
-    readonly List<DeviceInstance> _instances = new List<DeviceInstance>();
+    readonly DeviceInstance[] _instances;
 
-    internal DeviceList ( IEnumerable<DeviceInstance> instances ) {
-      _instances.AddRange( instances );
+    internal DeviceList ( DeviceInstance[] instances ) {
+      _instances = instances;
     }
     //----
     public IEnumerator GetEnumerator () {
@@ -104,10 +103,8 @@ namespace Microsoft.DirectX.DirectInput {
     public void Unacquire () {
     }
     //----
+    // The file is read by CurrentJoystickState, which also finds it gone.
     public void Poll () {
-      if ( !File.Exists( _file ) ) {
-        throw new InputLostException();
-      }
     }
     //----
     // Reads the file anew at each call.
